@@ -44,7 +44,9 @@ namespace GaldeRex
                         case "filterkeys":
                             // Reads nested <key> elements until the closing </filterkeys>. Keys
                             // are appended, not deduplicated, so repeated keys in the file are all
-                            // kept.
+                            // kept. An empty <filterkeys /> has no closing tag to wait for.
+                            if (reader.IsEmptyElement)
+                                break;
                             while (reader.Read())
                             {
                                 if (reader.Name == "key" && reader.NodeType == XmlNodeType.Element)
@@ -132,7 +134,7 @@ namespace GaldeRex
         {
             // Empties the file first, since the writer does not truncate and a shorter document
             // would leave stale tail bytes behind.
-            File.WriteAllText(_path, "");
+            System.IO.File.WriteAllText(_path, "");
             XmlTextWriter writer = new XmlTextWriter(_path, Encoding.UTF8);
             writer.Formatting = Formatting.Indented;
             writer.WriteStartDocument();

@@ -8,8 +8,6 @@ namespace GaldeRex
     /// </summary>
     class FileName
     {
-        //A Seach Filter that can be added and edited by the user in the settings window
-        private static Settings _settings = new Settings();
         private string _name;
         private int _codeStartPosition;
         private string _seriesName;
@@ -70,8 +68,8 @@ namespace GaldeRex
             // The extension keeps its dot.
             _name = name.Substring(0, name.LastIndexOf('.'));
             _extension = name.Substring(name.LastIndexOf('.'));
-            // The keys come from one Settings instance shared by all FileName objects.
-            _filterKeys = _settings.FilterKeys;
+            // The keys are those saved when the file is chosen.
+            _filterKeys = new Settings().FilterKeys;
 
             // Order matters: calculateCode removes the code and records where it began,
             // ExtractShowName splits at that spot, and only then is the title filtered.
@@ -199,17 +197,16 @@ namespace GaldeRex
         }
 
         /// <summary>
-        /// This method refreshes the FilterKeys and re-call the private methods to get the file ready for renaming
+        /// This method refreshes the FilterKeys and filters the title again with them
         /// </summary>
         public void RefreshSettings()
         {
-            // A new Settings is read rather than the shared static one. The series name is not
-            // recalculated.
+            // A new Settings is read, so keys saved since the file was chosen apply. The series
+            // name is not recalculated.
             Settings _updatedSettings = new Settings();
 
             _filterKeys = _updatedSettings.FilterKeys;
 
-            calculateCode();
             _name = filterName(_name);
         }
     }

@@ -347,6 +347,23 @@ namespace GaldeRex
             
         }
 
+        private void addToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            Log.WriteLine("frmMain.cs", "User Selects to add files");
+            ArrayList added = GetFileList();
+            if (added.Count > 0)
+            {
+                added.InsertRange(0, _fileList);
+                populateGUIList(added);
+            }
+        }
+
+        private void aboutToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            Log.WriteLine("frmMain.cs", "User opens About");
+            MessageBox.Show("Renames TV episode files to their season, episode and title.", Text);
+        }
+
         private void viewLogToolStripMenuItem_Click(object sender, EventArgs e)
         {
             frmViewLog form = new frmViewLog();

@@ -64,7 +64,6 @@ namespace GaldeRex
                 return;
 
             lbKeyWords.Items.RemoveAt(position);
-            settings.FilterKeys.RemoveAt(position);
 
             if (lbKeyWords.Items.Count > 0)
             {

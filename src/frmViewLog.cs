@@ -33,7 +33,7 @@ namespace GaldeRex
             dialog.Filter = "Text files (*.txt)|*.txt";
 
             if (dialog.ShowDialog() == DialogResult.OK)
-                File.WriteAllText(dialog.FileName, Log.Read());
+                System.IO.File.WriteAllText(dialog.FileName, Log.Read());
         }
 
         private void frmViewLog_Resize(object sender, EventArgs e)

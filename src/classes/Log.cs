@@ -27,14 +27,14 @@ namespace GaldeRex.classes
                 catch (DirectoryNotFoundException)
                 {
                     Directory.CreateDirectory("logs");
-                    File.WriteAllText(_filename, "");
+                    System.IO.File.WriteAllText(_filename, "");
                 }
             }
         }
 
         public static string Read()
         {
-            if (!File.Exists(_filename))
+            if (!System.IO.File.Exists(_filename))
                 return "";
 
             StreamReader reader = new StreamReader(_filename);
@@ -51,12 +51,12 @@ namespace GaldeRex.classes
         {
             try
             {
-                File.WriteAllText(_filename, "");
+                System.IO.File.WriteAllText(_filename, "");
             }
             catch (DirectoryNotFoundException)
             {
                 Directory.CreateDirectory("logs");
-                File.WriteAllText(_filename, "");
+                System.IO.File.WriteAllText(_filename, "");
             }
         }
     }

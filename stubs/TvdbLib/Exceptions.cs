@@ -1,0 +1,18 @@
+// Stand-in for TvdbLib's exceptions.
+using System;
+
+namespace TvdbLib.Exceptions
+{
+    /// <summary>
+    /// TheTVDB can not be reached; here, the data file is missing.
+    /// </summary>
+    public class TvdbNotAvailableException : Exception
+    {
+        public TvdbNotAvailableException(string message) : base(message) { }
+    }
+
+    public class TvdbContentNotFoundException : Exception
+    {
+        public TvdbContentNotFoundException(string message) : base(message) { }
+    }
+}
