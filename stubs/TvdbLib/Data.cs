@@ -1,4 +1,4 @@
-// Stand-in for TvdbLib's data classes: the members GaldeRex calls, filled from the TVDB data file.
+// Stand-in for TvdbLib and TheTVDB: the data classes that GaldeRex calls, filled from the TVDB data file.
 using System.Collections.Generic;
 using System.Xml;
 

@@ -1,4 +1,4 @@
-// Stand-in for TvdbLib's exceptions.
+// Stand-in for TvdbLib and TheTVDB: the exceptions that GaldeRex catches.
 using System;
 
 namespace TvdbLib.Exceptions

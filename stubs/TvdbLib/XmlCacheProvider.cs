@@ -1,4 +1,4 @@
-// Stand-in for TvdbLib's cache provider: it only names the folder that holds the TVDB data file.
+// Stand-in for TvdbLib and TheTVDB: the cache provider only names the folder that holds the TVDB data file.
 namespace TvdbLib.Cache
 {
     public class XmlCacheProvider
