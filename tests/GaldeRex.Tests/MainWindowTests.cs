@@ -89,7 +89,7 @@ namespace GaldeRex.Tests
         }
 
         [Fact]
-        public void RemoveSelectFilesAndClose()
+        public void RemoveAndSelectFiles_ReplaceTheList_AndClosingEmptiesTheLog()
         {
             frmMain main = Open("A.S01E01.avi", "B.S01E02.avi", "C.S01E03.avi");
             Get<ListBox>(main, "lbFileList").SelectedIndex = 2;
