@@ -25,6 +25,8 @@ namespace GaldeRex.Tests
         {
             Directory.CreateDirectory(Folder);
             Environment.CurrentDirectory = Folder;
+            // Mono's file dialog opens in the folder it showed last, which an earlier test deleted.
+            typeof(Form).Assembly.GetType("System.Windows.Forms.MWFConfig").GetMethod("SetValue").Invoke(null, new object[] { "FileDialog", "LastFolder", Folder });
             frmMain.Exiting = false;
             Dialogs.Failure = null;
         }

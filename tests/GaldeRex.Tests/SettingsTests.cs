@@ -89,17 +89,16 @@ namespace GaldeRex.Tests
             Dialogs.Answer(settings =>
             {
                 ShowFilter(settings);
-                TextBox url = Get<TextBox>(settings, "tbFilterKeyUrl");
-                foreach (int i in new[] { 1, 2, 0 })
+                Func<string, string> download = address =>
                 {
-                    url.Text = new[] { server + "filterKeys.xml", server + "missing.xml", closed }[i];
+                    Get<TextBox>(settings, "tbFilterKeyUrl").Text = address;
                     Click(settings, "btnDefaultKeys");
-                    said[i] = Get<Label>(settings, "lblDefaultKeys").Text;
-                    if (i == 0)
-                        keys = Keys(settings);
-                }
-                url.Text = server + "filterKeys.xml";
-                Click(settings, "btnDefaultKeys");
+                    return Get<Label>(settings, "lblDefaultKeys").Text;
+                };
+                said[1] = download(server + "missing.xml");
+                said[2] = download(closed);
+                said[0] = download(server + "filterKeys.xml");
+                keys = Keys(settings);
                 Click(settings, "btnOk");
             });
             new frmSettings().ShowDialog();
