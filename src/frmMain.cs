@@ -350,11 +350,10 @@ namespace GaldeRex
         private void addToolStripMenuItem_Click(object sender, EventArgs e)
         {
             Log.WriteLine("frmMain.cs", "User Selects to add files");
-            ArrayList added = GetFileList();
-            if (added.Count > 0)
+            foreach (File f in GetFileList())
             {
-                added.InsertRange(0, _fileList);
-                populateGUIList(added);
+                _fileList.Add(f);
+                lbFileList.Items.Add(f.OrigName);
             }
         }
 

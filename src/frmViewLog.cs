@@ -23,8 +23,8 @@ namespace GaldeRex
             if (MessageBox.Show("Are you sure you want to clear the log?", "Confirm - Clear the log", MessageBoxButtons.OKCancel)== DialogResult.OK)
             {
                 Log.Clear();
+                tbViewLog.Clear();
             }
-            tbViewLog.Clear();
         }
 
         private void btnSaveLog_Click(object sender, EventArgs e)

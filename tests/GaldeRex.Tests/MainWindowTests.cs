@@ -107,12 +107,14 @@ namespace GaldeRex.Tests
         }
 
         [Fact]
-        public void AddFiles_AppendsTheChosenFiles_AndCancelKeepsTheList()
+        public void AddFiles_AppendsTheChosenFiles_KeepsRenamedNames_AndCancelKeepsTheList()
         {
-            frmMain main = Open("A.S01E01.avi");
+            frmMain main = Open("A.S01E01.Pilot.avi");
+            Dialogs.Answer(Dialogs.Press("OK"));
+            PressEnter(main);
             Dialogs.Answer(Dialogs.Choose(Video("B.S01E02.avi")));
             Click(main, "addToolStripMenuItem");
-            Assert.Equal(new[] { "A.S01E01.avi", "B.S01E02.avi" }, Listed(main));
+            Assert.Equal(new[] { "01x01 - Pilot.avi", "B.S01E02.avi" }, Listed(main));
             Assert.Equal("B.S01E02.avi", ((File)Get<ArrayList>(main, "_fileList")[1]).OrigName);
 
             Dialogs.Answer(Dialogs.Press("Cancel"));
@@ -132,6 +134,10 @@ namespace GaldeRex.Tests
             Dialogs.Answer(Dialogs.Choose(saved));
             Click(form, "btnSaveLog");
             Assert.Equal(Log.Read(), System.IO.File.ReadAllText(saved));
+
+            Dialogs.Answer(Dialogs.Press("Cancel"));
+            Click(form, "btnClearLog");
+            Assert.Contains("Main GUI Loaded", Get<TextBox>(form, "tbViewLog").Text);
 
             Dialogs.Answer(Dialogs.Press("OK"));
             Click(form, "btnClearLog");
