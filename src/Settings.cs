@@ -171,10 +171,10 @@ namespace GaldeRex
             reader.XmlResolver = null;
             while (reader.Read())
             {
-                if (reader.NodeType == XmlNodeType.Element && reader.Name == "key")
+                if (reader.NodeType == XmlNodeType.Element && reader.Name == "key" && !reader.IsEmptyElement)
                 {
-                    // Steps onto the text node inside <key>; an empty <key/> has none, so the next
-                    // node's value is read instead.
+                    // Steps onto the text node inside <key>; an empty <key/> has none and is
+                    // skipped.
                     reader.Read();
                     if (!_filterKeys.Contains(reader.Value.ToString()))
                         _filterKeys.Add(reader.Value.ToString());
@@ -184,6 +184,7 @@ namespace GaldeRex
                     break;
                 }
             }
+            reader.Close();
             write();
         }
     }

@@ -90,15 +90,15 @@ namespace GaldeRex
                 // "2x05" take this branch and "205" does not.
                 if ((new Regex(@"\d{1,2}[ | E| e|\.|x]\d{2}")).IsMatch(codeCpy))
                 {
-                    // Season and episode are the first two digit runs anywhere in the name. For
-                    // "Show.S02E05" that gives 2 and 5.
-                    MatchCollection numbers = (new Regex(@"\d+")).Matches(_name);
+                    // Season and episode are the first two digit runs from the code on, so digits in
+                    // the series name are skipped. For "24.S02E05" that gives 2 and 5.
+                    MatchCollection numbers = (new Regex(@"\d+")).Matches(_name, regex.Index);
 
                     _season = int.Parse(numbers[0].Value);
                     _episode = int.Parse(numbers[1].Value);
 
                     if (_name.Contains("[") || _name.Contains("]")) {
-                        if (_name[numbers[0].Index - 1] == '[' && _name[numbers[1].Index + numbers[1].Length] == ']')
+                        if (numbers[0].Index > 0 && _name[numbers[0].Index - 1] == '[' && _name[numbers[1].Index + numbers[1].Length] == ']')
                         {
                             _name = _name.Remove(numbers[0].Index - 1, 1);
                             // The index is one less because removing '[' shortened the string. The
@@ -170,7 +170,8 @@ namespace GaldeRex
             }
 
             foreach (string replaceString in _filterKeys)
-                filterString = filterString.Replace(replaceString, "");
+                if (replaceString != "")
+                    filterString = filterString.Replace(replaceString, "");
 
             filterString = Regex.Replace(filterString, @"\s{2,}", " ");
 

@@ -133,6 +133,8 @@ namespace GaldeRex
         private void verifyEpisdodeNameToolStripMenuItem_Click(object sender, EventArgs e)
         {
             
+            if (lbFileList.SelectedIndex == -1)
+                return;
             string showName = ((File)_fileList[lbFileList.SelectedIndex]).FileName.SeriesName;
             Log.WriteLine("frmMain.cs", "User Opens frmSelectSeasonName Form");
             frmSelectSeasonName form = new frmSelectSeasonName(showName);
@@ -257,7 +259,7 @@ namespace GaldeRex
             File cur;
             Settings s;
 
-            if (e.KeyChar == (char)13)
+            if (e.KeyChar == (char)13 && lbFileList.SelectedIndex != -1)
             {
                 if (MessageBox.Show("Are you sure you want to rename this file?", "Rename this file?", MessageBoxButtons.OKCancel) == DialogResult.OK)
                 {
@@ -292,6 +294,11 @@ namespace GaldeRex
                         // Stops the text box from handling the Enter key itself.
                         e.Handled = true;
                     }
+                    catch (ArgumentOutOfRangeException)
+                    {
+                        // The last file was renamed, so there is no next file to move on to.
+                        e.Handled = true;
+                    }
                     catch (ArgumentException ex)
                     {
                         // A rejected name is reported once for each invalid file name character it
@@ -324,6 +331,8 @@ namespace GaldeRex
         private void deleteToolStripMenuItem_Click(object sender, EventArgs e)
         {
             int index = lbFileList.SelectedIndex;
+            if (index < 0)
+                return;
 
             _fileList.RemoveAt(index);
             lbFileList.Items.RemoveAt(index);
@@ -355,6 +364,8 @@ namespace GaldeRex
                 _fileList.Add(f);
                 lbFileList.Items.Add(f.OrigName);
             }
+            if (lbFileList.SelectedIndex == -1 && lbFileList.Items.Count > 0)
+                lbFileList.SelectedIndex = 0;
         }
 
         private void aboutToolStripMenuItem_Click(object sender, EventArgs e)
@@ -371,6 +382,8 @@ namespace GaldeRex
 
         private void verifySelectedItemToolStripMenuItem_Click(object sender, EventArgs e)
         {
+            if (lbFileList.SelectedIndex == -1)
+                return;
             string showName = ((File)_fileList[lbFileList.SelectedIndex]).FileName.SeriesName;
             frmFetchShowName form = new frmFetchShowName(showName, (int)nuSeason.Value, (int)nuEpisode.Value);
             

@@ -75,6 +75,8 @@ namespace GaldeRex
 
         private void btnUpdate_Click(object sender, EventArgs e)
         {
+            if (lbKeyWords.SelectedIndex < 0)
+                return;
             frmChangeKeyValue form = new frmChangeKeyValue(lbKeyWords.Items[lbKeyWords.SelectedIndex].ToString());
 
             if (form.ShowDialog() == DialogResult.OK)
@@ -111,6 +113,7 @@ namespace GaldeRex
         private void btnDefaultKeys_Click(object sender, EventArgs e)
         {
             string keyFileUrl = tbFilterKeyUrl.Text;
+            int knownKeys = settings.FilterKeys.Count;
 
             try
             {
@@ -121,19 +124,18 @@ namespace GaldeRex
                 pbDefaultKeys.Value = 100;
                 lblDefaultKeys.Text = "Downloaded succeeded, updating list";
 
-                // The list is rebuilt from settings.FilterKeys so it shows what the download
-                // added.
-                lbKeyWords.Items.Clear();
+                // The keys that the download added join the list, which keeps the edits that Ok
+                // has not saved yet.
+                for (int i = knownKeys; i < settings.FilterKeys.Count; i++)
+                    if (!lbKeyWords.Items.Contains(settings.FilterKeys[i]))
+                        lbKeyWords.Items.Add(settings.FilterKeys[i]);
 
-                foreach (string keyWord in settings.FilterKeys)
-                    lbKeyWords.Items.Add(keyWord);
-
-                lbKeyWords.SelectedIndex = 0;
+                if (lbKeyWords.Items.Count > 0)
+                    lbKeyWords.SelectedIndex = 0;
             }
             catch (WebException ex)
             {
-                // A response means the server answered. Only a 404 reply changes the label in this
-                // branch.
+                // A response means the server answered, with 404 when the file is missing.
                 if (ex.Response != null)
                 {
                     HttpStatusCode code = ((HttpWebResponse)ex.Response).StatusCode;
@@ -143,12 +145,31 @@ namespace GaldeRex
                         lblDefaultKeys.Text = "Download failed. Could not find the filter key file.";
                         pbDefaultKeys.Value = 0;
                     }
+                    else
+                    {
+                        Log.WriteLine("settings.cs", string.Format("Filter key {0} throwing WebException {1}", keyFileUrl, code));
+                        lblDefaultKeys.Text = string.Format("Download failed. The server answered {0}.", code);
+                        pbDefaultKeys.Value = 0;
+                    }
                 }
                 else
                 {
                     Log.WriteLine("settings.cs", string.Format("Web connection could not be established: throwing {0} : {1}", ex.GetType().ToString(), ex.Status.ToString()));
                     lblDefaultKeys.Text = "Connection Failure, check your internet connection.";
                 }
+            }
+            catch (System.IO.IOException ex)
+            {
+                // An address without a scheme is read as a path in the working folder.
+                Log.WriteLine("settings.cs", string.Format("Filter key {0} throwing {1}", keyFileUrl, ex.GetType()));
+                lblDefaultKeys.Text = "Download failed. Could not find the filter key file.";
+                pbDefaultKeys.Value = 0;
+            }
+            catch (System.Xml.XmlException ex)
+            {
+                Log.WriteLine("settings.cs", string.Format("Filter key {0} is not a key list: {1}", keyFileUrl, ex.Message));
+                lblDefaultKeys.Text = "Download failed. The filter key file could not be read.";
+                pbDefaultKeys.Value = 0;
             }
         }
 
@@ -178,6 +199,8 @@ namespace GaldeRex
         private void lbKeyWords_DoubleClick(object sender, EventArgs e)
         {
             // Double-click does the same as the Update button.
+            if (lbKeyWords.SelectedIndex < 0)
+                return;
             frmChangeKeyValue form = new frmChangeKeyValue(lbKeyWords.Items[lbKeyWords.SelectedIndex].ToString());
 
             if (form.ShowDialog() == DialogResult.OK)

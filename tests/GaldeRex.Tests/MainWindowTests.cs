@@ -52,6 +52,8 @@ namespace GaldeRex.Tests
         [InlineData("The.Wire.1002.The.Detail.mp4", "10x02 - The Detail.mp4")]
         [InlineData("The.Wire.[1x02].The.Detail.mp4", "01x02 - The Detail.mp4")]
         [InlineData("The_Detail.mp4", "00x00 - The Detail.mp4")]
+        [InlineData("24.[1x02].Day.Two.avi", "01x02 - Day Two.avi")]
+        [InlineData("1x02 - Pilot [HD].avi", "01x02 - Pilot [HD].avi")]
         public void FileName_ReadsEachFormOfCode(string name, string proposed)
         {
             Assert.Equal(proposed, new FileName(name).ToString());
@@ -89,7 +91,7 @@ namespace GaldeRex.Tests
         }
 
         [Fact]
-        public void RemoveAndSelectFiles_ReplaceTheList_AndClosingEmptiesTheLog()
+        public void RemoveAndSelectFiles_ReplaceTheList_AnEmptyListIgnoresTheMenus_AndClosingEmptiesTheLog()
         {
             frmMain main = Open("A.S01E01.avi", "B.S01E02.avi", "C.S01E03.avi");
             Get<ListBox>(main, "lbFileList").SelectedIndex = 2;
@@ -101,6 +103,22 @@ namespace GaldeRex.Tests
             Click(main, "selectFilesToolStripMenuItem");
             Assert.Equal(new[] { "D.S01E04.avi" }, Listed(main));
             Assert.Equal("01x04 - .avi", Get<TextBox>(main, "tbOldName").Text);
+
+            // With nothing left to select, the menu items and Enter do nothing.
+            Click(main, "deleteToolStripMenuItem");
+            Click(main, "deleteToolStripMenuItem");
+            Click(main, "verifyEpisodeToolStripMenuItem");
+            Click(main, "DetermineEpisodeNameItemToolStripMenuItem");
+            Dialogs.Answer(Dialogs.Press("OK"));
+            PressEnter(main);
+            Dialogs.Forget();
+            Assert.Empty(Listed(main));
+
+            // Files added to the emptied list are selected from the first, ready for editing.
+            Dialogs.Answer(Dialogs.Choose(Video("E.S01E05.avi")));
+            Click(main, "addToolStripMenuItem");
+            Get<TextBox>(main, "tbNewName").Text = "Five";
+            Assert.Equal("01x05 - Five.avi", Get<TextBox>(main, "tbOldName").Text);
 
             main.Close();
             Assert.Equal("", Log.Read());

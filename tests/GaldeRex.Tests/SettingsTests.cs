@@ -48,6 +48,7 @@ namespace GaldeRex.Tests
             Dialogs.Answer(settings =>
             {
                 ShowFilter(settings);
+                AddKey(settings, "");
                 AddKey(settings, "720p");
                 AddKey(settings, "Foo");
                 Click(settings, "btnUpdate");
@@ -55,7 +56,10 @@ namespace GaldeRex.Tests
                 Raise(Get<ListBox>(settings, "lbKeyWords"), "OnDoubleClick", EventArgs.Empty);
                 AddKey(settings, "Gone");
                 Click(settings, "btnDelete");
-                Assert.Equal(new[] { "HDTV", "720p" }, Keys(settings));
+                // Deleting the top key leaves nothing selected to update.
+                Click(settings, "btnUpdate");
+                Raise(Get<ListBox>(settings, "lbKeyWords"), "OnDoubleClick", EventArgs.Empty);
+                Assert.Equal(new[] { "HDTV", "720p", "" }, Keys(settings));
                 Click(settings, "btnOk");
             }, ChangeKeyTo("Bar"), ChangeKeyTo("HDTV"));
             Click(main, "settingsToolStripMenuItem");
@@ -70,7 +74,7 @@ namespace GaldeRex.Tests
                 Click(settings, "btnCancel");
             });
             Click(main, "settingsToolStripMenuItem");
-            Assert.Equal(new[] { "HDTV", "720p" }, new Settings().FilterKeys.Cast<string>());
+            Assert.Equal(new[] { "HDTV", "720p", "" }, new Settings().FilterKeys.Cast<string>());
         }
 
         [Fact]
@@ -84,7 +88,7 @@ namespace GaldeRex.Tests
             listener.Start();
             new Thread(() => Serve(listener)) { IsBackground = true }.Start();
 
-            string[] said = new string[3];
+            string[] said = new string[5];
             string[] keys = null;
             Dialogs.Answer(settings =>
             {
@@ -97,6 +101,9 @@ namespace GaldeRex.Tests
                 };
                 said[1] = download(server + "missing.xml");
                 said[2] = download(closed);
+                said[3] = download(server + "page.html");
+                said[4] = download("filterkeys.example/filterKeys.xml");
+                AddKey(settings, "x264");
                 said[0] = download(server + "filterKeys.xml");
                 keys = Keys(settings);
                 Click(settings, "btnOk");
@@ -104,8 +111,9 @@ namespace GaldeRex.Tests
             new frmSettings().ShowDialog();
             listener.Close();
 
-            Assert.Equal(new[] { "Downloaded succeeded, updating list", "Download failed. Could not find the filter key file.", "Connection Failure, check your internet connection." }, said);
-            Assert.Equal(new[] { "HDTV", "720p" }, keys);
+            Assert.Equal(new[] { "Downloaded succeeded, updating list", "Download failed. Could not find the filter key file.", "Connection Failure, check your internet connection.",
+                "Download failed. The filter key file could not be read.", "Download failed. Could not find the filter key file." }, said);
+            Assert.Equal(new[] { "x264", "HDTV", "720p" }, keys);
             Assert.Equal(server + "filterKeys.xml", new Settings().DefaultFilterKeyUrl);
         }
 
@@ -128,6 +136,11 @@ namespace GaldeRex.Tests
                     if (context.Request.Url.AbsolutePath == "/filterKeys.xml")
                     {
                         byte[] body = Encoding.UTF8.GetBytes("<filterkeys><key>720p</key><key>HDTV</key></filterkeys>");
+                        context.Response.OutputStream.Write(body, 0, body.Length);
+                    }
+                    else if (context.Request.Url.AbsolutePath == "/page.html")
+                    {
+                        byte[] body = Encoding.UTF8.GetBytes("<html><body><p>No keys here</body></html>");
                         context.Response.OutputStream.Write(body, 0, body.Length);
                     }
                     else
