@@ -80,11 +80,11 @@ namespace GaldeRex
 
         private void calculateCode()
         {
-            Match regex = codeRegex.Match(_name);
-            string codeCpy = regex.Value;
-            int seasonEpisodeSeperator = 0;
+            Match codeMatch = codeRegex.Match(_name);
+            string codeCpy = codeMatch.Value;
+            int codeStartOffset = 0;
 
-            if (regex.Success) // This will check if there is any numeric coding in the file name
+            if (codeMatch.Success) // This will check if there is any numeric coding in the file name
             {
                 // The class matches a single space, '|', 'E', 'e', '.' or 'x', so "S02E05" and
                 // "2x05" take this branch and "205" does not.
@@ -92,7 +92,7 @@ namespace GaldeRex
                 {
                     // Season and episode are the first two digit runs from the code on, so digits in
                     // the series name are skipped. For "24.S02E05" that gives 2 and 5.
-                    MatchCollection numbers = (new Regex(@"\d+")).Matches(_name, regex.Index);
+                    MatchCollection numbers = (new Regex(@"\d+")).Matches(_name, codeMatch.Index);
 
                     _season = int.Parse(numbers[0].Value);
                     _episode = int.Parse(numbers[1].Value);
@@ -104,7 +104,7 @@ namespace GaldeRex
                             // The index is one less because removing '[' shortened the string. The
                             // -1 also moves the code start back over the removed bracket.
                             _name = _name.Remove(numbers[1].Index + numbers[1].Length - 1, 1);
-                            seasonEpisodeSeperator = -1;
+                            codeStartOffset = -1;
                         }
                     }
                 }
@@ -115,7 +115,7 @@ namespace GaldeRex
                     //2. all digit without 3x09
                     foreach (char c in _filterSeperators)
                     {
-                        if (regex.Value.Contains(c.ToString()))
+                        if (codeMatch.Value.Contains(c.ToString()))
                         {
                             codeCpy = codeCpy.Replace(c.ToString(), "");
                         }
@@ -135,7 +135,7 @@ namespace GaldeRex
 
                 }
 
-                _codeStartPosition = regex.Index + seasonEpisodeSeperator;
+                _codeStartPosition = codeMatch.Index + codeStartOffset;
                 // Every occurrence of the code text is removed, not only the match.
                 _name = _name.Replace(codeCpy, "");
             }
@@ -151,20 +151,12 @@ namespace GaldeRex
         {
             //Replacing any seperating charachters and used search filter items
 
-            //This holds the nomber of seperator charachters in the name
-            int swap;
-
             // Separators become spaces. The keys are then removed case-sensitively, even from
             // inside words, and leftover runs of spaces are collapsed.
             foreach (char sc in _filterSeperators)
             {
                 if (filterString.Contains(sc.ToString()))
                 {
-                    swap = 0;
-
-                    foreach (char c in _name.ToCharArray()) {
-                        if (c == sc) swap++;
-                    }
                     filterString = filterString.Replace(sc.ToString(), " ");
                 }
             }
@@ -204,9 +196,7 @@ namespace GaldeRex
         {
             // A new Settings is read, so keys saved since the file was chosen apply. The series
             // name is not recalculated.
-            Settings _updatedSettings = new Settings();
-
-            _filterKeys = _updatedSettings.FilterKeys;
+            _filterKeys = new Settings().FilterKeys;
 
             _name = filterName(_name);
         }
