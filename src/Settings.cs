@@ -63,16 +63,16 @@ namespace GaldeRex
                                 _autoIncrement = auto_increment;
                             break;
                         case "default_filter_Key_Url":
-                            string ss1 = reader.ReadInnerXml();
+                            string filterKeyUrl = reader.ReadInnerXml();
                             // An empty element leaves the default address in place rather than
                             // blanking it.
-                            if (ss1 != "")
-                                _defaultFilterKeyUrl = ss1;
+                            if (filterKeyUrl != "")
+                                _defaultFilterKeyUrl = filterKeyUrl;
                             break;
                         case "lastseason":
-                            string ss2 = reader.ReadInnerXml();
-                            if (ss2 != "")
-                                _lastSeasonLookedUp = ss2;
+                            string lastSeason = reader.ReadInnerXml();
+                            if (lastSeason != "")
+                                _lastSeasonLookedUp = lastSeason;
                             break;
 
                         default:
@@ -176,8 +176,8 @@ namespace GaldeRex
                     // Steps onto the text node inside <key>; an empty <key/> has none and is
                     // skipped.
                     reader.Read();
-                    if (!_filterKeys.Contains(reader.Value.ToString()))
-                        _filterKeys.Add(reader.Value.ToString());
+                    if (!_filterKeys.Contains(reader.Value))
+                        _filterKeys.Add(reader.Value);
                 }
                 if (reader.NodeType == XmlNodeType.EndElement && reader.Name == "filterkeys")
                 {
