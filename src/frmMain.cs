@@ -61,18 +61,18 @@ namespace GaldeRex
             lbFileList.Width = DisplayRectangle.Width - 18;
             lbFileList.Height = DisplayRectangle.Height - (36 + tbOldName.Height + tbNewName.Height + msMenu.Height + nuEpisode.Height);
 
-            tbOldName.Top = lbFileList.Bottom + 9;
-            tbOldName.Width = DisplayRectangle.Width - tbOldName.Left - 9;
+            tbOldName.Top = lbFileList.Bottom + guiMargin;
+            tbOldName.Width = DisplayRectangle.Width - tbOldName.Left - guiMargin;
             lbOldName.Top = tbOldName.Top + 3;
 
-            tbNewName.Top = tbOldName.Bottom + 9;
-            tbNewName.Width = DisplayRectangle.Width - tbNewName.Left - 9;
+            tbNewName.Top = tbOldName.Bottom + guiMargin;
+            tbNewName.Width = DisplayRectangle.Width - tbNewName.Left - guiMargin;
             lbNewName.Top = tbNewName.Top + 3;
 
-            nuEpisode.Top = tbNewName.Top + tbNewName.Height + 9;
-            nuSeason.Top = tbNewName.Top + tbNewName.Height + 9;
-            lblEpisode.Top = tbNewName.Top + tbNewName.Height + 9;
-            lblSeason.Top = tbNewName.Top + tbNewName.Height + 9;
+            nuEpisode.Top = tbNewName.Top + tbNewName.Height + guiMargin;
+            nuSeason.Top = tbNewName.Top + tbNewName.Height + guiMargin;
+            lblEpisode.Top = tbNewName.Top + tbNewName.Height + guiMargin;
+            lblSeason.Top = tbNewName.Top + tbNewName.Height + guiMargin;
             nuSeason.Width = (DisplayRectangle.Width - 166) / 2;
             nuEpisode.Width = (DisplayRectangle.Width - 166) / 2;
 
