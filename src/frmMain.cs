@@ -103,7 +103,7 @@ namespace GaldeRex
 
                     if (tbNewName.Text == "")
                     {
-                        showName = ((File)_fileList[lbFileList.SelectedIndex]).FileName.SeriesName;
+                        showName = cur.FileName.SeriesName;
                         if (showName != "")
                         {
                             Log.WriteLine("EpisodeData.cs", "Attempting to establish connection to tvdb");
@@ -221,7 +221,7 @@ namespace GaldeRex
             {
                 f = ((File)_fileList[lbFileList.SelectedIndex]).FileName;
                 f.Name = tbNewName.Text;
-                tbOldName.Text = ((File)_fileList[lbFileList.SelectedIndex]).FileName.ToString();
+                tbOldName.Text = f.ToString();
             }
         }
 
@@ -234,7 +234,7 @@ namespace GaldeRex
                 // DecimalPlaces keeps its default of 0, so the text of Value has no decimal point
                 // for int.Parse to reject.
                 f.Season = int.Parse(nuSeason.Value.ToString());
-                tbOldName.Text = ((File)_fileList[lbFileList.SelectedIndex]).FileName.ToString();
+                tbOldName.Text = f.ToString();
             }
         }
 
@@ -245,7 +245,7 @@ namespace GaldeRex
             {
                 f = ((File)_fileList[lbFileList.SelectedIndex]).FileName;
                 f.Episode = int.Parse(nuEpisode.Value.ToString());
-                tbOldName.Text = ((File)_fileList[lbFileList.SelectedIndex]).FileName.ToString();
+                tbOldName.Text = f.ToString();
             }
         }
 

@@ -69,7 +69,7 @@ namespace GaldeRex
             {
                 // Selects the item above the deleted one. Deleting item 0 sets -1, which leaves
                 // nothing selected.
-                lbKeyWords.SelectedIndex = position = position - 1;
+                lbKeyWords.SelectedIndex = position - 1;
             }
         }
 
