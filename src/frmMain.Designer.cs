@@ -18,8 +18,8 @@ namespace GaldeRex
         private void InitializeComponent()
         {
             this.lbFileList = new System.Windows.Forms.ListBox();
-            this.lbOldName = new System.Windows.Forms.Label();
-            this.lbNewName = new System.Windows.Forms.Label();
+            this.lblOldName = new System.Windows.Forms.Label();
+            this.lblNewName = new System.Windows.Forms.Label();
             this.tbNewName = new System.Windows.Forms.TextBox();
             this.tbOldName = new System.Windows.Forms.TextBox();
             this.msMenu = new System.Windows.Forms.MenuStrip();
@@ -31,7 +31,7 @@ namespace GaldeRex
             this.deleteToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.optionsToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.verifyEpisodeToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.DetermineEpisodeNameItemToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.determineEpisodeNameToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.settingsToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.helpToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.aboutToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -54,23 +54,23 @@ namespace GaldeRex
             this.lbFileList.TabIndex = 0;
             this.lbFileList.SelectedIndexChanged += new System.EventHandler(this.lbFileList_SelectedIndexChanged);
             // 
-            // lbOldName
+            // lblOldName
             // 
-            this.lbOldName.AutoSize = true;
-            this.lbOldName.Location = new System.Drawing.Point(6, 222);
-            this.lbOldName.Name = "lbOldName";
-            this.lbOldName.Size = new System.Drawing.Size(57, 13);
-            this.lbOldName.TabIndex = 1;
-            this.lbOldName.Text = "Old Name:";
+            this.lblOldName.AutoSize = true;
+            this.lblOldName.Location = new System.Drawing.Point(6, 222);
+            this.lblOldName.Name = "lblOldName";
+            this.lblOldName.Size = new System.Drawing.Size(57, 13);
+            this.lblOldName.TabIndex = 1;
+            this.lblOldName.Text = "Old Name:";
             // 
-            // lbNewName
+            // lblNewName
             // 
-            this.lbNewName.AutoSize = true;
-            this.lbNewName.Location = new System.Drawing.Point(6, 248);
-            this.lbNewName.Name = "lbNewName";
-            this.lbNewName.Size = new System.Drawing.Size(63, 13);
-            this.lbNewName.TabIndex = 4;
-            this.lbNewName.Text = "New Name:";
+            this.lblNewName.AutoSize = true;
+            this.lblNewName.Location = new System.Drawing.Point(6, 248);
+            this.lblNewName.Name = "lblNewName";
+            this.lblNewName.Size = new System.Drawing.Size(63, 13);
+            this.lblNewName.TabIndex = 4;
+            this.lblNewName.Text = "New Name:";
             // 
             // tbNewName
             // 
@@ -152,7 +152,7 @@ namespace GaldeRex
             // 
             this.optionsToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.verifyEpisodeToolStripMenuItem,
-            this.DetermineEpisodeNameItemToolStripMenuItem,
+            this.determineEpisodeNameToolStripMenuItem,
             this.settingsToolStripMenuItem});
             this.optionsToolStripMenuItem.Name = "optionsToolStripMenuItem";
             this.optionsToolStripMenuItem.Size = new System.Drawing.Size(61, 20);
@@ -163,14 +163,14 @@ namespace GaldeRex
             this.verifyEpisodeToolStripMenuItem.Name = "verifyEpisodeToolStripMenuItem";
             this.verifyEpisodeToolStripMenuItem.Size = new System.Drawing.Size(208, 22);
             this.verifyEpisodeToolStripMenuItem.Text = "Verify Episode";
-            this.verifyEpisodeToolStripMenuItem.Click += new System.EventHandler(this.verifyEpisdodeNameToolStripMenuItem_Click);
+            this.verifyEpisodeToolStripMenuItem.Click += new System.EventHandler(this.verifyEpisodeToolStripMenuItem_Click);
             // 
-            // DetermineEpisodeNameItemToolStripMenuItem
+            // determineEpisodeNameToolStripMenuItem
             // 
-            this.DetermineEpisodeNameItemToolStripMenuItem.Name = "DetermineEpisodeNameItemToolStripMenuItem";
-            this.DetermineEpisodeNameItemToolStripMenuItem.Size = new System.Drawing.Size(208, 22);
-            this.DetermineEpisodeNameItemToolStripMenuItem.Text = "Determine Episode Name";
-            this.DetermineEpisodeNameItemToolStripMenuItem.Click += new System.EventHandler(this.verifySelectedItemToolStripMenuItem_Click);
+            this.determineEpisodeNameToolStripMenuItem.Name = "determineEpisodeNameToolStripMenuItem";
+            this.determineEpisodeNameToolStripMenuItem.Size = new System.Drawing.Size(208, 22);
+            this.determineEpisodeNameToolStripMenuItem.Text = "Determine Episode Name";
+            this.determineEpisodeNameToolStripMenuItem.Click += new System.EventHandler(this.determineEpisodeNameToolStripMenuItem_Click);
             // 
             // settingsToolStripMenuItem
             // 
@@ -247,8 +247,8 @@ namespace GaldeRex
             this.Controls.Add(this.nuSeason);
             this.Controls.Add(this.tbOldName);
             this.Controls.Add(this.tbNewName);
-            this.Controls.Add(this.lbNewName);
-            this.Controls.Add(this.lbOldName);
+            this.Controls.Add(this.lblNewName);
+            this.Controls.Add(this.lblOldName);
             this.Controls.Add(this.lbFileList);
             this.Controls.Add(this.msMenu);
             this.MainMenuStrip = this.msMenu;
@@ -271,8 +271,8 @@ namespace GaldeRex
         #endregion
 
         private System.Windows.Forms.ListBox lbFileList;
-        private System.Windows.Forms.Label lbOldName;
-        private System.Windows.Forms.Label lbNewName;
+        private System.Windows.Forms.Label lblOldName;
+        private System.Windows.Forms.Label lblNewName;
         private System.Windows.Forms.TextBox tbNewName;
         private System.Windows.Forms.TextBox tbOldName;
         private System.Windows.Forms.MenuStrip msMenu;
@@ -292,6 +292,6 @@ namespace GaldeRex
         private System.Windows.Forms.ToolStripMenuItem addToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem deleteToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem viewLogToolStripMenuItem;
-        private System.Windows.Forms.ToolStripMenuItem DetermineEpisodeNameItemToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem determineEpisodeNameToolStripMenuItem;
     }
 }

@@ -63,11 +63,11 @@ namespace GaldeRex
 
             tbOldName.Top = lbFileList.Bottom + guiMargin;
             tbOldName.Width = DisplayRectangle.Width - tbOldName.Left - guiMargin;
-            lbOldName.Top = tbOldName.Top + 3;
+            lblOldName.Top = tbOldName.Top + 3;
 
             tbNewName.Top = tbOldName.Bottom + guiMargin;
             tbNewName.Width = DisplayRectangle.Width - tbNewName.Left - guiMargin;
-            lbNewName.Top = tbNewName.Top + 3;
+            lblNewName.Top = tbNewName.Top + 3;
 
             nuEpisode.Top = tbNewName.Top + tbNewName.Height + guiMargin;
             nuSeason.Top = tbNewName.Top + tbNewName.Height + guiMargin;
@@ -130,7 +130,7 @@ namespace GaldeRex
         /// One frmWeb is reused between lookups. It is null before the first use and disposed once
         /// the user closes it. Either exception creates and shows a fresh one.
         /// </summary>
-        private void verifyEpisdodeNameToolStripMenuItem_Click(object sender, EventArgs e)
+        private void verifyEpisodeToolStripMenuItem_Click(object sender, EventArgs e)
         {
             
             if (lbFileList.SelectedIndex == -1)
@@ -380,7 +380,7 @@ namespace GaldeRex
             form.ShowDialog();
         }
 
-        private void verifySelectedItemToolStripMenuItem_Click(object sender, EventArgs e)
+        private void determineEpisodeNameToolStripMenuItem_Click(object sender, EventArgs e)
         {
             if (lbFileList.SelectedIndex == -1)
                 return;

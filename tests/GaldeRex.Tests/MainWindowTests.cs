@@ -108,7 +108,7 @@ namespace GaldeRex.Tests
             Click(main, "deleteToolStripMenuItem");
             Click(main, "deleteToolStripMenuItem");
             Click(main, "verifyEpisodeToolStripMenuItem");
-            Click(main, "DetermineEpisodeNameItemToolStripMenuItem");
+            Click(main, "determineEpisodeNameToolStripMenuItem");
             Dialogs.Answer(Dialogs.Press("OK"));
             PressEnter(main);
             Dialogs.Forget();

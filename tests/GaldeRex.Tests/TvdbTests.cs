@@ -38,7 +38,7 @@ namespace GaldeRex.Tests
                 found = new[] { Get<ListBox>(form, "lbResults").Items[0].ToString(), Get<ListBox>(form, "lbResults").Items[1].ToString() };
                 Click(form, "btnOk");
             });
-            Click(main, "DetermineEpisodeNameItemToolStripMenuItem");
+            Click(main, "determineEpisodeNameToolStripMenuItem");
 
             Assert.Equal(new[] { "Lost", "Lost Girl" }, found);
             Assert.Equal("Orientation", Get<TextBox>(main, "tbNewName").Text);
@@ -63,7 +63,7 @@ namespace GaldeRex.Tests
                 Assert.True(form.Visible);
                 Click(form, "btnCancel");
             });
-            Click(main, "DetermineEpisodeNameItemToolStripMenuItem");
+            Click(main, "determineEpisodeNameToolStripMenuItem");
 
             Assert.Equal(new[] { "TVDB could not resolve the epsiode name based on provided data", "No series found", "TVDB can not be reached" }, said);
             Assert.Equal("Wrong", Get<TextBox>(main, "tbNewName").Text);
